@@ -1,0 +1,10 @@
+// Stand-in for the device's share sheet: it prints the title and the link it would share.
+using System;
+
+public static class SocialNetworks
+{
+	public static void ShareURL(string title, string url)
+	{
+		Console.WriteLine("share " + title + ": " + url);
+	}
+}
