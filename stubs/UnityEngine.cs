@@ -57,7 +57,7 @@ namespace UnityEngine
 			return components.Find(c => c is T) as T;
 		}
 
-		public void SendMessage(string methodName, object value = null)
+		public void SendMessage(string methodName, object value)
 		{
 			foreach (Component component in components)
 			{
